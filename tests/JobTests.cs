@@ -1,5 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
+using Sequel.Stubs;
 using Xunit;
 using static Sequel.Stubs.VirtualController.Button;
 
@@ -15,7 +16,7 @@ namespace Sequel.Tests
         {
             using (Play play = new Play())
             {
-                Sequel.Stubs.VirtualController second = new Sequel.Stubs.VirtualController();
+                VirtualController second = new VirtualController();
                 play.Frames(30);
                 Assert.False(play.game.thePlayer);
                 Assert.False(play.game.loading);

@@ -72,8 +72,8 @@ namespace Sequel.Tests
         }
 
         /// <summary>
-        /// Plays a level's cutscene as the end of the level before it starts it, and returns when
-        /// the player is out of bed.
+        /// Starts a level as finishing the one before it does: its cutscene plays, then the
+        /// leave-bed move. Returns with the player standing by the bed.
         /// </summary>
         public Play Level(int level)
         {
