@@ -225,8 +225,10 @@ namespace Sequel.Tests
                 Assert.True(g.have_medicine);
                 Assert.Equal("Return to bed.", g.quest_update);
 
-                Take(play, "Kitchen", "Fridge");
-                Assert.Equal("Fridge", g.myFace);
+                g.myPos = "Kitchen";
+                g.myFace = "Fridge";
+                play.Tap(Y);
+                Assert.False(g.inTransition);
             }
         }
 
