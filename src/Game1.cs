@@ -895,6 +895,11 @@ namespace Sequel
                         {
                             loading = true;
                         }
+                        else if (GamePad.GetState(PlayerIndex.One).Buttons.Back == ButtonState.Pressed || GamePad.GetState(PlayerIndex.Two).Buttons.Back == ButtonState.Pressed
+                            || GamePad.GetState(PlayerIndex.Three).Buttons.Back == ButtonState.Pressed || GamePad.GetState(PlayerIndex.Four).Buttons.Back == ButtonState.Pressed)
+                        {
+                            this.Exit();
+                        }
                     }
                     else
                     {

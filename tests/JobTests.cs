@@ -278,8 +278,20 @@ namespace Sequel.Tests
         }
 
         [Fact]
-        public void Quit_BackDuringPlay_ExitsTheGame()
+        public void Quit_BackOnTheTitleScreenAndDuringPlay_ExitsTheGame()
         {
+            using (Play play = new Play())
+            {
+                bool exited = false;
+                play.game.Exiting += (sender, args) => exited = true;
+                play.Frames(5);
+                Assert.False(exited);
+
+                play.Tap(Back);
+
+                Assert.True(exited);
+                Assert.False(play.game.thePlayer);
+            }
             using (Play play = new Play())
             {
                 play.Begin();
