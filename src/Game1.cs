@@ -2137,6 +2137,7 @@ namespace Sequel
                                     this.onPhone = false;
                                     this.phone_timer = 0;
                                     this.cam_timer = 0;
+                                    this.X_pressed = false;
                                     this.death = 0;
                                     // Level_Reset clears items and intruders, then Level_Start
                                     // sets them up again. The order matters: with Start first,
