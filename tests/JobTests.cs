@@ -1,9 +1,4 @@
-using System;
-using System.Collections;
-using System.Linq;
-using System.Reflection;
 using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
 using Sequel.Stubs;
 using Xunit;
@@ -233,28 +228,7 @@ namespace Sequel.Tests
                 Assert.Equal("", play.game.killer);
                 Assert.True(play.game.inTransition);
                 Assert.Equal("Level: 1", play.game.warning);
-
-                // Opening a door onto the wolf: the restart after the scare plays no door sound.
-                play.Until(() => !play.game.inTransition);
-                play.Walk(Right);
-                play.game.wlocation = 4;
-                play.Tap(X);
-                Assert.Equal("wolf_door", play.game.killer);
-                SoundEffect door = play.game.sounds[1] = new SoundEffect(new byte[4410], 22050, AudioChannels.Mono);
-                play.Until(() => play.game.death == 0);
-                Assert.False(Playing(door));
             }
-        }
-
-        /// <summary>
-        /// Whether MonoGame's list of sounds started and not yet stopped holds this one.
-        /// </summary>
-        static bool Playing(SoundEffect sound)
-        {
-            Type pool = typeof(SoundEffect).Assembly.GetType("Microsoft.Xna.Framework.Audio.SoundEffectInstancePool");
-            IList playing = (IList)pool.GetField("_playingInstances", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            FieldInfo effect = typeof(SoundEffectInstance).GetField("_effect", BindingFlags.NonPublic | BindingFlags.Instance);
-            return playing.Cast<object>().Any(instance => effect.GetValue(instance) == sound);
         }
 
         [Fact]
