@@ -1874,53 +1874,53 @@ namespace Sequel
                                     quest_update = "You're tired. Go to bed.";
                                 }
 
-                                // ge counts requested items and gh counts collected ones. An item
-                                // is only collected while it is requested, so gh never goes above
-                                // ge. Level 1 gives 1 and 0 at the start, and the level is done
-                                // when they are equal.
-                                int ge = 0;
-                                int gh = 0;
+                                // need_count counts requested items and have_count counts collected
+                                // ones. An item is only collected while it is requested, so have_count
+                                // never goes above need_count. Level 1 gives 1 and 0 at the start, and
+                                // the level is done when they are equal.
+                                int need_count = 0;
+                                int have_count = 0;
 
                                 if (need_snack)
                                 {
-                                    ge++;
+                                    need_count++;
                                 }
                                 if (need_pawn)
                                 {
-                                    ge++;
+                                    need_count++;
                                 }
                                 if (need_medicine)
                                 {
-                                    ge++;
+                                    need_count++;
                                 }
                                 if (need_ball)
                                 {
-                                    ge++;
+                                    need_count++;
                                 }
                                 if (need_game)
                                 {
-                                    ge++;
+                                    need_count++;
                                 }
 
                                 if (have_snack)
                                 {
-                                    gh++;
+                                    have_count++;
                                 }
                                 if (have_pawn)
                                 {
-                                    gh++;
+                                    have_count++;
                                 }
                                 if (have_medicine)
                                 {
-                                    gh++;
+                                    have_count++;
                                 }
                                 if (have_ball)
                                 {
-                                    gh++;
+                                    have_count++;
                                 }
                                 if (have_game)
                                 {
-                                    gh++;
+                                    have_count++;
                                 }
 
                                 if (level > 0)
@@ -1929,7 +1929,7 @@ namespace Sequel
                                     // The list names only items still missing. For example, with
                                     // snack and game requested and the snack collected, it shows
                                     // "Spider Wants: [Game]."
-                                    if (ge > gh)
+                                    if (need_count > have_count)
                                     {
                                         quest_update = "Spider Wants:";
                                         if (need_snack && !have_snack)
@@ -1955,16 +1955,16 @@ namespace Sequel
                                         quest_update += ".";
                                     }
 
-                                    if (gh == ge)
+                                    if (have_count == need_count)
                                     {
                                         quest_update = "Return to bed.";
                                     }
                                 }
                                 // A level ends only under the covers with every request met. The
-                                // ge != 0 check stops a level that asked for nothing from
+                                // need_count != 0 check stops a level that asked for nothing from
                                 // finishing straight away. Level 8 is the last level, so it sets
                                 // win instead of starting another cutscene.
-                                if (myPos == "Bedroom" && myFace == "Covers" && ge == gh && ge != 0)
+                                if (myPos == "Bedroom" && myFace == "Covers" && need_count == have_count && need_count != 0)
                                 {
                                     if (level != 8)
                                     {
@@ -1979,7 +1979,7 @@ namespace Sequel
 
                                 GetPlayerInput();
                                 // The static sound plays once, on the frame the camera timer is
-                                // refilled. Line 1858 then counts it down the same frame, so the
+                                // refilled. The countdown just below lowers it the same frame, so the
                                 // sound does not repeat.
                                 if (cam_timer == cam_timer_constant && onPhone)
                                 {
