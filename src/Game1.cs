@@ -2477,84 +2477,84 @@ namespace Sequel
                                 // wins over current when both are the same room.
                                 for (int i = 0; i < 10; i++)
                                 {
-                                    int xc = 40;
-                                    int yc = 40;
-                                    int xvc = 0;
-                                    int yvc = 0;
+                                    int box_width = 40;
+                                    int box_height = 40;
+                                    int box_x = 0;
+                                    int box_y = 0;
                                     switch (i)
                                     {
                                         case (0):
                                             {
-                                                xvc = 0;
-                                                yvc = 0;
+                                                box_x = 0;
+                                                box_y = 0;
                                                 break;
                                             }
                                         case (1):
                                             {
-                                                xvc = xc;
-                                                yvc = 0;
+                                                box_x = box_width;
+                                                box_y = 0;
                                                 break;
                                             }
                                         case (2):
                                             {
-                                                xvc = xc * 2;
-                                                yvc = 0;
+                                                box_x = box_width * 2;
+                                                box_y = 0;
                                                 break;
                                             }
                                         case (3):
                                             {
-                                                xvc = 0;
-                                                yvc = yc;
+                                                box_x = 0;
+                                                box_y = box_height;
                                                 break;
                                             }
                                         case (4):
                                             {
-                                                xvc = xc;
-                                                yvc = yc;
+                                                box_x = box_width;
+                                                box_y = box_height;
                                                 break;
                                             }
                                         case (5):
                                             {
-                                                xvc = xc * 2;
-                                                yvc = yc;
+                                                box_x = box_width * 2;
+                                                box_y = box_height;
                                                 break;
                                             }
                                         case (6):
                                             {
-                                                xvc = 0;
-                                                yvc = yc * 2;
+                                                box_x = 0;
+                                                box_y = box_height * 2;
                                                 break;
                                             }
                                         case (7):
                                             {
-                                                xvc = xc;
-                                                yvc = yc * 2;
+                                                box_x = box_width;
+                                                box_y = box_height * 2;
                                                 break;
                                             }
                                         case (8):
                                             {
-                                                xvc = xc * 2;
-                                                yvc = yc * 2;
+                                                box_x = box_width * 2;
+                                                box_y = box_height * 2;
                                                 break;
                                             }
                                         case (9):
                                             {
-                                                xvc = 0;
-                                                yvc = yc * 3;
+                                                box_x = 0;
+                                                box_y = box_height * 3;
                                                 break;
                                             }
                                     }
                                     if (i == looklocation)
                                     {
-                                        spriteBatch.Draw(viewing, new Rectangle(200 + xvc, 450 - (phone_timer * 45) + 100 + yvc, xc, yc), Color.White);
+                                        spriteBatch.Draw(viewing, new Rectangle(200 + box_x, 450 - (phone_timer * 45) + 100 + box_y, box_width, box_height), Color.White);
                                         continue;
                                     }
                                     if (i == plocation)
                                     {
-                                        spriteBatch.Draw(current, new Rectangle(200 + xvc, 450 - (phone_timer * 45) + 100 + yvc, xc, yc), Color.White);
+                                        spriteBatch.Draw(current, new Rectangle(200 + box_x, 450 - (phone_timer * 45) + 100 + box_y, box_width, box_height), Color.White);
                                         continue;
                                     }
-                                    spriteBatch.Draw(empty, new Rectangle(200 + xvc, 450 - (phone_timer * 45) + 100 + yvc, xc, yc), Color.White);
+                                    spriteBatch.Draw(empty, new Rectangle(200 + box_x, 450 - (phone_timer * 45) + 100 + box_y, box_width, box_height), Color.White);
 
                                 }
 
