@@ -3091,7 +3091,6 @@ namespace Sequel
                     if (myFace == "Bed")
                     {
                         New_Move();
-                        New_Move();
                         Sequence[0] = Bedroom[9];
                         Sequence[1] = Bedroom[10];
                         Sequence[2] = Bedroom[11];
