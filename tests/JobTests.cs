@@ -277,11 +277,17 @@ namespace Sequel.Tests
             }
         }
 
-        [Fact]
-        public void Quit_BackOnTheTitleScreenAndDuringPlay_ExitsTheGame()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void Quit_BackOnTheTitleScreenAndDuringPlay_ExitsTheGame(bool playing)
         {
             using (Play play = new Play())
             {
+                if (playing)
+                {
+                    play.Begin();
+                }
                 bool exited = false;
                 play.game.Exiting += (sender, args) => exited = true;
                 play.Frames(5);
@@ -290,19 +296,7 @@ namespace Sequel.Tests
                 play.Tap(Back);
 
                 Assert.True(exited);
-                Assert.False(play.game.thePlayer);
-            }
-            using (Play play = new Play())
-            {
-                play.Begin();
-                bool exited = false;
-                play.game.Exiting += (sender, args) => exited = true;
-                play.Frames(5);
-                Assert.False(exited);
-
-                play.Tap(Back);
-
-                Assert.True(exited);
+                Assert.Equal(playing, play.game.thePlayer);
             }
         }
     }
